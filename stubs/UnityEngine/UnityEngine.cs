@@ -19,7 +19,6 @@ namespace UnityEngine
 	public class Component : Object
 	{
 		public GameObject gameObject { get; internal set; }
-		public Transform transform => gameObject.transform;
 	}
 
 	public class MonoBehaviour : Component
