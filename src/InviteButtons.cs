@@ -99,7 +99,7 @@ public class InviteButtons : MonoBehaviour
 			DisableMainInviteButton();
 		}
 		else
-			autoFocusButton = InviteButton.gameObject;
+			autoFocusButton = InviteButton != null ? InviteButton.gameObject : null;
 	}
 		
 	void DisableMainInviteButton()

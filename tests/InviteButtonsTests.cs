@@ -45,6 +45,7 @@ public class InviteButtonsTests
 		Assert.True(Shown(inviteButtons.InviteButton));
 		EventDelegate.Execute(inviteButtons.InviteButton.onClick);
 		Assert.Equal(1, invites);
+		InviteButtons.Generate(new GameObject("Bare"), null, null).SyncInviteButton(null);
 	}
 
 	[Fact]
