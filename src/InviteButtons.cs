@@ -131,9 +131,9 @@ public class InviteButtons : MonoBehaviour
 	/// <summary>
 	/// Expects SyncInviteButton to have chosen autoFocusButton already.
 	/// </summary>
-	public void SetButtonPositionAndEnable (Vector3 getPosition)
+	public void SetButtonPositionAndEnable (Vector3 position)
 	{
-		autoFocusButton.transform.localPosition = getPosition;
+		autoFocusButton.transform.localPosition = position;
 		NGUITools.SetActive(autoFocusButton, true);
 	}
 }
